@@ -1,0 +1,7 @@
+// Stand-in for ABP's ISettingDefinitionContext (package Volo.Abp.Settings, not served here): no members.
+namespace Volo.Abp.Settings
+{
+    public interface ISettingDefinitionContext
+    {
+    }
+}
