@@ -88,9 +88,9 @@ namespace Zalvotia.Highway.MaintenanceVehicle.Tests
                 var teamType = dbContext.Model.FindEntityType(typeof(HmvTeam));
                 Assert.Equal("HighwayHmvTeams", teamType.GetTableName());
                 Assert.Equal("HighwayHmvTeamVehicles", dbContext.Model.FindEntityType(typeof(HmvTeamVehicle)).GetTableName());
-                Assert.Equal(256, teamType.FindProperty(nameof(HmvTeam.Name)).GetMaxLength());
-                Assert.Equal(64, teamType.FindProperty(nameof(HmvTeam.ImId)).GetMaxLength());
-                Assert.Equal(2048, teamType.FindProperty(nameof(HmvTeam.Remark)).GetMaxLength());
+                Assert.Equal(MaintenanceVehicleDbProperties.MaxLength_Text, teamType.FindProperty(nameof(HmvTeam.Name)).GetMaxLength());
+                Assert.Equal(MaintenanceVehicleDbProperties.MaxLength_Code, teamType.FindProperty(nameof(HmvTeam.ImId)).GetMaxLength());
+                Assert.Equal(MaintenanceVehicleDbProperties.MaxLength_Remark, teamType.FindProperty(nameof(HmvTeam.Remark)).GetMaxLength());
                 Assert.Null(dbContext.Model.FindEntityType(typeof(HmvNotice)).FindProperty(nameof(HmvNotice.Content)).GetMaxLength());
             });
         }
